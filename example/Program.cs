@@ -1,0 +1,12 @@
+using System;
+using Torritix.Genoa.Agent.Plugin;
+
+namespace Example {
+    internal static class Program {
+        private static void Main() {
+            Console.WriteLine(Resources.strWinServiceAgentDisplayName + ": " + Resources.strWinServiceAgentDescription);
+            Console.WriteLine("Event log plug-in: " + Resources.PluginDescriptionEventLog);
+            Console.WriteLine("Manager state: " + Resources.ManagerStateNoPolicy + " - " + Resources.logMsgManagerStateNoPolicy);
+        }
+    }
+}
