@@ -1,4 +1,5 @@
 using System;
+using System.Text;
 using Torritix.Genoa.Agent.Plugin;
 
 namespace Example {
@@ -7,6 +8,7 @@ namespace Example {
             Console.WriteLine(Resources.strWinServiceAgentDisplayName + ": " + Resources.strWinServiceAgentDescription);
             Console.WriteLine("Event log plug-in: " + Resources.PluginDescriptionEventLog);
             Console.WriteLine("Manager state: " + Resources.ManagerStateNoPolicy + " - " + Resources.logMsgManagerStateNoPolicy);
+            Console.WriteLine("Event log policy v2.1 schema: " + Encoding.UTF8.GetString(Resources.EventLogPolicy_v2_1_schema));
         }
     }
 }
