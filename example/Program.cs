@@ -9,6 +9,7 @@ namespace Example {
             Console.WriteLine("Event log plug-in: " + Resources.PluginDescriptionEventLog);
             Console.WriteLine("Manager state: " + Resources.ManagerStateNoPolicy + " - " + Resources.logMsgManagerStateNoPolicy);
             Console.WriteLine("Event log policy v2.1 schema: " + Encoding.UTF8.GetString(Resources.EventLogPolicy_v2_1_schema));
+            Console.WriteLine("App icon: " + Resources.appIcon.Size);
         }
     }
 }

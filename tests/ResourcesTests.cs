@@ -44,5 +44,13 @@ namespace Torritix.Genoa.Agent.Plugin.Tests {
                 Assert.Equal(title, (string)json.Element("title"));
             }
         }
+
+        [Fact]
+        public void TheAppIconLoadsAt16By16() {
+            using (var icon = Resources.appIcon) {
+                Assert.Equal(16, icon.Width);
+                Assert.Equal(16, icon.Height);
+            }
+        }
     }
 }
